@@ -2,6 +2,7 @@ using System;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using dbAutoTrack.RichTextEditor;
+using ButtonType = dbAutoTrack.RichTextEditor.ButtonType;
 
 namespace RichTextEditor.WebDemoRE.CustomToolbar
 {
