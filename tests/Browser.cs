@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using HtmlAgilityPack;
 using Xunit;
 
@@ -77,6 +78,16 @@ namespace Tests
 			address = new Uri(address, Page.DocumentNode.SelectSingleNode("//form").GetAttributeValue("action", ""));
 			Page = Load(Client.PostAsync(address, content).Result);
 			return this;
+		}
+
+		/// <summary>
+		/// Clicks the index-th link or button that shows text, as its __doPostBack call does.
+		/// </summary>
+		public Browser Click(string text, int index = 0, Dictionary<string, string> fields = null)
+		{
+			HtmlNode node = Page.DocumentNode.Descendants().Where(n => (n.Name == "a" || n.Name == "button") && n.InnerText.Trim() == text).ElementAt(index);
+			Match call = Regex.Match(HtmlEntity.DeEntitize(node.GetAttributeValue("href", "") + node.GetAttributeValue("onclick", "")), @"__doPostBack\('([^']*)','([^']*)'\)");
+			return Post(fields, call.Groups[1].Value, call.Groups[2].Value);
 		}
 
 		private static HtmlDocument Load(HttpResponseMessage response)
