@@ -41,6 +41,6 @@ stop() {
 case "$1" in
 	start) stop; build; start ;;
 	stop) stop ;;
-	test) stop; build; start; trap stop EXIT; MAILDIR="$root/.run/mail" dotnet test tests -nologo ;;
+	test) stop; build; start; trap stop EXIT; dotnet test tests -nologo ;;
 	*) echo "usage: $0 start|stop|test"; exit 2 ;;
 esac

@@ -286,10 +286,7 @@ namespace dbAutoTrack.RichTextEditor
 			if (UploaderType != null)
 			{
 				AddFileButtons();
-			}
-			if (FileCommand != null)
-			{
-				Page.Form.Enctype = "multipart/form-data";
+				Page.Form.Enctype = FileCommand != null ? "multipart/form-data" : null;
 			}
 			foreach (ToolBar toolbar in Toolbars.Where(t => t.Visible))
 			{
