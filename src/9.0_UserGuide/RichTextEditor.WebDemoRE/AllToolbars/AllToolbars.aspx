@@ -2,8 +2,11 @@
 <html>
 <head><title>All Toolbars</title></head>
 <body>
+	<UG:pageHeader runat="server" />
+	<UG:topNavigation runat="server" />
 	<form id="Form1" runat="server">
-		<asp:Label id="lblNotes1" runat="server">All of the editor's tools in its one default toolbar.</asp:Label>
+		<h3>All Toolbars</h3>
+		<asp:Label id="lblNotes1" runat="server">All of the editor's tools stand in its one default toolbar.</asp:Label>
 		<RTE:Editor id="Editor1" runat="server" Width="600px" Height="250px" />
 	</form>
 </body>

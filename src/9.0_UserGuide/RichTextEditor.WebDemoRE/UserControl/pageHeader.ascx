@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="pageHeader" %>
+<h2>RichTextEditor.NET User Guide</h2>
