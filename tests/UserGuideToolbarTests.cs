@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using HtmlAgilityPack;
 using Xunit;
@@ -10,6 +11,18 @@ namespace Tests
 		private static IEnumerable<HtmlNode> Buttons(Browser browser)
 		{
 			return browser.Page.DocumentNode.Descendants("button");
+		}
+
+		[Fact]
+		public void TheNavigationReachesEveryPageWithItsHeader()
+		{
+			Browser browser = new Browser().Get("UserGuide/AllToolbars/AllToolbars.aspx");
+			string[] links = browser.Page.DocumentNode.SelectNodes("//div/a").Select(a => a.GetAttributeValue("href", "")).ToArray();
+			Assert.Equal(Directory.GetFiles(Path.Combine(Browser.Root, "src/9.0_UserGuide"), "*.aspx", SearchOption.AllDirectories).Length, links.Length);
+			foreach (string link in links)
+			{
+				Assert.Equal("RichTextEditor.NET User Guide", new Browser().Get("UserGuide/AllToolbars/" + link).Page.DocumentNode.SelectSingleNode("//h2").InnerText);
+			}
 		}
 
 		[Fact]
