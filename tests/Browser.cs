@@ -24,6 +24,19 @@ namespace Tests
 		private Uri address;
 		public HtmlDocument Page;
 
+		/// <summary>
+		/// Form fields from names and values; a null value leaves the field out.
+		/// </summary>
+		public static Dictionary<string, string> Fields(params string[] namesAndValues)
+		{
+			Dictionary<string, string> fields = new Dictionary<string, string>();
+			for (int i = 0; i < namesAndValues.Length; i += 2)
+			{
+				fields[namesAndValues[i]] = namesAndValues[i + 1];
+			}
+			return fields;
+		}
+
 		public Browser Get(string path)
 		{
 			address = new Uri(Site, path);

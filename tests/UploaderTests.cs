@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -44,7 +43,7 @@ namespace Tests
 		{
 			Browser browser = new Browser().Get("WebDemoRE/CustomUploader/CustomUploader.aspx");
 			browser.Click("Image");
-			browser.Click("Create", 0, new Dictionary<string, string> { { "Editor1$folder", "test-folder" } });
+			browser.Click("Create", 0, Browser.Fields("Editor1$folder", "test-folder"));
 			Assert.Contains("test-folder/", Panel(browser));
 			browser.Click("Delete");
 			Assert.DoesNotContain("test-folder", Panel(browser));

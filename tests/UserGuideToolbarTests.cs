@@ -68,7 +68,7 @@ namespace Tests
 		public void PostbackProcessesTheChosenItemAndSave()
 		{
 			Browser browser = new Browser().Get("UserGuide/Postback/Postback.aspx");
-			browser.Post(new Dictionary<string, string> { { "Editor1InsertHTML", "Signature" } }, "Editor1", "InsertHTML");
+			browser.Post(Browser.Fields("Editor1InsertHTML", "Signature"), "Editor1", "InsertHTML");
 			Assert.Equal("PostBack [InsertHTML] Signature Processed", browser.Text("lblEventLogs"));
 			Assert.Contains("Example Company</span></p>", browser.Text("Editor1"));
 			browser.Click("save");

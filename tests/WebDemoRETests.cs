@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using HtmlAgilityPack;
 using Xunit;
@@ -11,7 +10,7 @@ namespace Tests
 		public void ClientSideSubmitKeepsTheEditorsHtml()
 		{
 			Browser browser = new Browser().Get("WebDemoRE/ClientSideSubmit.aspx");
-			browser.Post(new Dictionary<string, string> { { "Editor1", "<p>Second <b>draft</b></p>" }, { "cbServer", "Submit" } });
+			browser.Post(Browser.Fields("Editor1", "<p>Second <b>draft</b></p>", "cbServer", "Submit"));
 			Assert.Equal("<p>Second <b>draft</b></p>", browser.Text("Editor1"));
 		}
 
@@ -30,10 +29,10 @@ namespace Tests
 			Browser browser = new Browser().Get("WebDemoRE/CustomToolbar.aspx");
 			Assert.Equal(new[] { "Insert HTML", "Product Name", "Signature", "Company Logo" },
 				browser.Page.DocumentNode.SelectNodes("//select[@name='Editor1InsertHTML']/option").Select(o => o.InnerText.Trim()));
-			browser.Post(new Dictionary<string, string> { { "postbutton", "PostBack" } });
+			browser.Post(Browser.Fields("postbutton", "PostBack"));
 			Assert.Equal("PostButton clicked", browser.Text("lblEventLogs"));
 			Assert.Contains(">PostButton clicked</span>", browser.Text("Editor1"));
-			browser.Post(new Dictionary<string, string> { { "Editor1InsertHTML", "Signature" } }, "Editor1", "InsertHTML");
+			browser.Post(Browser.Fields("Editor1InsertHTML", "Signature"), "Editor1", "InsertHTML");
 			Assert.Equal("InsertHTML Signature", browser.Text("lblEventLogs"));
 			Assert.Contains("Example Components Ltd.</span></p>", browser.Text("Editor1"));
 			browser.Click("save");
@@ -44,7 +43,7 @@ namespace Tests
 		public void AnInsertHtmlValueThatThePageDoesNotKnowLeavesWhatWasPosted()
 		{
 			Browser browser = new Browser().Get("WebDemoRE/CustomToolbar.aspx");
-			browser.Post(new Dictionary<string, string> { { "Editor1", "<p>Mine</p>Unknown" }, { "Editor1InsertHTML", "Unknown" } }, "Editor1", "InsertHTML");
+			browser.Post(Browser.Fields("Editor1", "<p>Mine</p>Unknown", "Editor1InsertHTML", "Unknown"), "Editor1", "InsertHTML");
 			Assert.Equal("<p>Mine</p>Unknown", browser.Text("Editor1"));
 		}
 
@@ -63,10 +62,10 @@ namespace Tests
 			HtmlNode row = browser.Element("DataGrid1").Elements("tr").ElementAt(5);
 			Assert.Equal("Konbu", HtmlEntity.DeEntitize(row.SelectSingleNode(".//textarea").InnerText).Trim());
 			string prefix = row.SelectSingleNode(".//textarea").GetAttributeValue("name", "").Replace("Editor1", "");
-			browser.Click("Update", 0, new Dictionary<string, string> { { prefix + "Editor1", "Kombu" }, { prefix + "tbxQuantityPerUnit", "1 kg box" }, { prefix + "tbxUnitPrice", "7" } });
+			browser.Click("Update", 0, Browser.Fields(prefix + "Editor1", "Kombu", prefix + "tbxQuantityPerUnit", "1 kg box", prefix + "tbxUnitPrice", "7"));
 			Assert.Equal(new[] { "Kombu", "1 kg box", "7", "Edit" }, Row(browser, 5));
 			browser.Click("Edit", 0);
-			browser.Click("Cancel", 0, new Dictionary<string, string> { { "DataGrid1$ctl01$tbxUnitPrice", "1" } });
+			browser.Click("Cancel", 0, Browser.Fields("DataGrid1$ctl01$tbxUnitPrice", "1"));
 			Assert.Equal(new[] { "Alice Mutton", "20 - 1 kg tins", "39", "Edit" }, Row(browser, 1));
 		}
 
@@ -78,11 +77,11 @@ namespace Tests
 			browser.Click("Edit", 3);
 			Assert.Equal("Ipoh Coffee", browser.Text("Editor1"));
 			Assert.Equal("3", browser.Element("hidIndex").GetAttributeValue("value", ""));
-			browser.Post(new Dictionary<string, string> { { "Editor1", "Ipoh Coffee Beans" }, { "cbUpdate", "Update" } });
+			browser.Post(Browser.Fields("Editor1", "Ipoh Coffee Beans", "cbUpdate", "Update"));
 			Assert.Equal("Ipoh Coffee Beans", Row(browser, 4)[0]);
 			Assert.Equal("", browser.Text("Editor1"));
 			browser.Click("Edit", 4);
-			browser.Post(new Dictionary<string, string> { { "Editor1", "Konbu Kelp" } }, "Editor1", "save");
+			browser.Post(Browser.Fields("Editor1", "Konbu Kelp"), "Editor1", "save");
 			Assert.Equal("Konbu Kelp", Row(browser, 5)[0]);
 			Assert.Equal("-1", browser.Element("hidIndex").GetAttributeValue("value", ""));
 		}

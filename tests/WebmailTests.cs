@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -12,11 +11,8 @@ namespace Tests
 
 		private static Browser Send(string to, string subject)
 		{
-			return new Browser().Get("UserGuide/Webmail/Webmail.aspx").Post(new Dictionary<string, string>
-			{
-				{ "tbxFromAddress", "writer@example.com" }, { "tbxToAddress", to }, { "tbxSubject", subject },
-				{ "Editor1", "<p>Hello <b>team</b></p>" }, { "cbSendMail", "Send Mail" }
-			});
+			return new Browser().Get("UserGuide/Webmail/Webmail.aspx").Post(Browser.Fields("tbxFromAddress", "writer@example.com",
+				"tbxToAddress", to, "tbxSubject", subject, "Editor1", "<p>Hello <b>team</b></p>", "cbSendMail", "Send Mail"));
 		}
 
 		private static string[] Received(string subject)

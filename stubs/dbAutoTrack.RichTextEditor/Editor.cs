@@ -288,14 +288,11 @@ namespace dbAutoTrack.RichTextEditor
 				AddFileButtons();
 				Page.Form.Enctype = FileCommand != null ? "multipart/form-data" : null;
 			}
-			foreach (ToolBar toolbar in Toolbars.Where(t => t.Visible))
+			foreach (ToolBarItem item in Toolbars.Where(t => t.Visible).SelectMany(t => t.Items))
 			{
-				foreach (ToolBarItem item in toolbar.Items.ToList())
+				if (ToolbarItemRender != null)
 				{
-					if (ToolbarItemRender != null)
-					{
-						ToolbarItemRender(this, new ToolbarItemRenderEventArgs(item));
-					}
+					ToolbarItemRender(this, new ToolbarItemRenderEventArgs(item));
 				}
 			}
 		}
