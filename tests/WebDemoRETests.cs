@@ -43,8 +43,9 @@ namespace Tests
 		public void AnInsertHtmlValueThatThePageDoesNotKnowLeavesWhatWasPosted()
 		{
 			Browser browser = new Browser().Get("WebDemoRE/CustomToolbar.aspx");
-			browser.Post(Browser.Fields("Editor1", "<p>Mine</p>Unknown", "Editor1InsertHTML", "Unknown"), "Editor1", "InsertHTML");
+			browser.Post(Browser.Fields("Editor1", "<p>Mine</p>Unknown", "Editor1InsertHTML", "<i>Unknown</i>"), "Editor1", "InsertHTML");
 			Assert.Equal("<p>Mine</p>Unknown", browser.Text("Editor1"));
+			Assert.Equal("InsertHTML &lt;i&gt;Unknown&lt;/i&gt;", browser.Element("lblEventLogs").InnerHtml);
 		}
 
 		private static string[] Row(Browser browser, int row)
@@ -62,6 +63,8 @@ namespace Tests
 			HtmlNode row = browser.Element("DataGrid1").Elements("tr").ElementAt(5);
 			Assert.Equal("Konbu", HtmlEntity.DeEntitize(row.SelectSingleNode(".//textarea").InnerText).Trim());
 			string prefix = row.SelectSingleNode(".//textarea").GetAttributeValue("name", "").Replace("Editor1", "");
+			browser.Click("Update", 0, Browser.Fields(prefix + "Editor1", "Kombu", prefix + "tbxQuantityPerUnit", "1 kg box", prefix + "tbxUnitPrice", "seven"));
+			Assert.Equal("seven", browser.Page.DocumentNode.SelectSingleNode("//input[@name='" + prefix + "tbxUnitPrice']").GetAttributeValue("value", ""));
 			browser.Click("Update", 0, Browser.Fields(prefix + "Editor1", "Kombu", prefix + "tbxQuantityPerUnit", "1 kg box", prefix + "tbxUnitPrice", "7"));
 			Assert.Equal(new[] { "Kombu", "1 kg box", "7", "Edit" }, Row(browser, 5));
 			browser.Click("Edit", 0);

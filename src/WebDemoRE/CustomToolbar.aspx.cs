@@ -95,7 +95,7 @@ namespace RichTextEditor.WebDemoRE.CustomToolbar
 			else if(e.PostBackArgs == "InsertHTML")
 			{
 				string value = Request.Form["Editor1InsertHTML"];
-                lblEventLogs.Text = "InsertHTML " + value;
+                lblEventLogs.Text = "InsertHTML " + Server.HtmlEncode(value);
 				if(value=="ProductName")
 				{
 					Editor1.Text="<br><span style=\"FONT-WEIGHT: bold; COLOR: #0000ff\">RichTextEditor.NET Team</span><br>";

@@ -98,8 +98,11 @@ namespace RichTextEditor.WebDemoRE
 			string unitPrice=((TextBox) e.Item.FindControl("tbxUnitPrice")).Text;
 			string productDesc=((dbAutoTrack.RichTextEditor.Editor) e.Item.FindControl("Editor1")).Text;
 			string quantityPerUnit=((TextBox) e.Item.FindControl("tbxQuantityPerUnit")).Text;
+			decimal price;
+			if(!decimal.TryParse(unitPrice, out price))
+				return;
 			DataRowView r=(DataRowView) dataTable.DefaultView[e.Item.DataSetIndex];
-			r["UnitPrice"]=unitPrice;
+			r["UnitPrice"]=price;
 			r["QuantityPerUnit"]=quantityPerUnit;
 			r["ProductName"]=productDesc;
 			DataGrid1.EditItemIndex=-1;
