@@ -54,7 +54,7 @@ namespace RichTextEditor.WebDemoRE.CustomToolbar
 		private void Editor1_ToolbarItemRender(object sender, ToolbarItemRenderEventArgs e)
 		{
 			
-			if ( e.ToolbarItem.ID == "InsertHTML" && e.ToolbarItem.ButtonType==ButtonType.SelectType )
+			if ( e.ToolbarItem.ID == "InsertHTML" && e.ToolbarItem.ButtonType==ButtonType.DropDownList )
 			{
 				//add a new drop down list item
 				ToolDropDown dd = (ToolDropDown)e.ToolbarItem;

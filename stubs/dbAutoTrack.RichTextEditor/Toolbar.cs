@@ -9,8 +9,7 @@ namespace dbAutoTrack.RichTextEditor
 	public enum ButtonType
 	{
 		Button,
-		DropDownList,
-		SelectType = DropDownList
+		DropDownList
 	}
 
 	public enum CommandType
