@@ -17,7 +17,7 @@ namespace RichTextEditor.WebDemoRE.CustomToolbar
 		{   
 			Editor1.LoadToolbarsFromXml();
 
-			ToolBar toolbar_1=Editor1.Toolbars["Toolbar1"];
+			ToolBar toolbar=Editor1.Toolbars["Toolbar1"];
 
 			postbutton = new System.Web.UI.WebControls.Button();
 			postbutton.ID="postbutton";
@@ -25,7 +25,7 @@ namespace RichTextEditor.WebDemoRE.CustomToolbar
 			postbutton.Text = "PostBack";
 			postbutton.Style["vertical-align"] = "middle";
 
-			toolbar_1.Add(  new ToolWebControl( postbutton )  );
+			toolbar.Add(  new ToolWebControl( postbutton )  );
 		}
 
 		protected override void OnInit(System.EventArgs e)

@@ -96,7 +96,7 @@ namespace RichTextEditor.WebDemoRE
 		private void DataGrid1_UpdateCommand(object source, DataGridCommandEventArgs e)
 		{
 			string unitPrice=((TextBox) e.Item.FindControl("tbxUnitPrice")).Text;
-			string productDesc=((dbAutoTrack.RichTextEditor.Editor) e.Item.FindControl("Editor1")).Text;
+			string productName=((dbAutoTrack.RichTextEditor.Editor) e.Item.FindControl("Editor1")).Text;
 			string quantityPerUnit=((TextBox) e.Item.FindControl("tbxQuantityPerUnit")).Text;
 			decimal price;
 			if(!decimal.TryParse(unitPrice, out price))
@@ -104,7 +104,7 @@ namespace RichTextEditor.WebDemoRE
 			DataRowView r=(DataRowView) dataTable.DefaultView[e.Item.DataSetIndex];
 			r["UnitPrice"]=price;
 			r["QuantityPerUnit"]=quantityPerUnit;
-			r["ProductName"]=productDesc;
+			r["ProductName"]=productName;
 			DataGrid1.EditItemIndex=-1;
 			BindGrid();
 		}

@@ -436,7 +436,7 @@ public class CustomFileUploader : IFileSystem
 	/// Optionally, append a trailing forward-slash.
 	/// </summary>
 	/// <param name="url">URL represented by this pseudo-URL)</param>
-	private static string MapPath(string url, bool addSlash_pm)
+	private static string MapPath(string url, bool addSlash)
 	{	
 		if(url == null)
 		{
@@ -445,7 +445,7 @@ public class CustomFileUploader : IFileSystem
 		
 		if ( System.Web.HttpContext.Current != null )		
 		{
-			if( addSlash_pm && !url.EndsWith( @"/" ) ) 
+			if( addSlash && !url.EndsWith( @"/" ) ) 
 			{
 				url += "/";
 			}
